@@ -25,15 +25,15 @@ namespace Curtail
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // Set before GetEnterFilePass so that with no argument the form sees an empty string
+            // Set before GetEnterFilePath so that with no argument the form sees an empty string
             // rather than null.
             openFileName = ""; // По умолчанию имя открытого файла пустая строка
             // Получение строки с аргументами
-            GetEnterFilePass();
+            GetEnterFilePath();
             Application.Run(new Form1());
         }
 
-        public static void GetEnterFilePass() // реализация аргументов
+        public static void GetEnterFilePath() // реализация аргументов
         {
             string[] args = Environment.GetCommandLineArgs();
             if (args.Length > 1)
